@@ -28,5 +28,15 @@ namespace CampusMapWebAppTest.Class
             result.Navigate().GoToUrl("http://localhost/");
             return result;
         }
+
+        /// <summary>
+        /// Sets how long a page load may take before the driver gives up.
+        /// </summary>
+        public static void SetPageLoadTimeout(this OpenQA.Selenium.ITimeouts timeouts, TimeSpan timeToWait) => timeouts.PageLoad = timeToWait;
+
+        /// <summary>
+        /// Sets how long element lookups retry before they fail.
+        /// </summary>
+        public static void ImplicitlyWait(this OpenQA.Selenium.ITimeouts timeouts, TimeSpan timeToWait) => timeouts.ImplicitWait = timeToWait;
     }
 }
