@@ -95,12 +95,12 @@ namespace CampusMapWebAppTest
 
                 if (ofdialog.ShowDialog() == DialogResult.OK)
                 {
-                    // The list is cleared before reading the file, so a file that fails to parse
-                    // leaves it empty.
+                    // The file is read before the list is cleared, so a file that fails to parse
+                    // leaves the list as it was. A file holding JSON null deserializes to null, and
+                    // ToArray then throws.
+                    var cases = JsonConvert.DeserializeObject<IEnumerable<MobileCompatibleTestCase>>(File.ReadAllText(ofdialog.FileName)).ToArray();
                     TestCaseLB_MC.Items.Clear();
-                    var cases = JsonConvert.DeserializeObject<IEnumerable<MobileCompatibleTestCase>>(File.ReadAllText(ofdialog.FileName));
 
-                    // A file holding JSON null deserializes to null, and this loop then throws.
                     foreach (var item in cases)
                     {
                         TestCaseLB_MC.Items.Add(item);

@@ -11,76 +11,85 @@ namespace CampusMapWebAppTest.Class
         /// <summary>
         /// Collects every building and its rooms first, then reloads the page for each room and
         /// records whether the search filled the results paragraph. A null driver is replaced with
-        /// a new one.
+        /// a new one, which is quit when the method ends or throws.
         /// </summary>
         public static List<ScheduleTesterTestCase> Test(this OpenQA.Selenium.Chrome.ChromeDriver ChromeDriver)
         {
             List<ScheduleTesterTestCase> results = new List<ScheduleTesterTestCase>();
             System.Collections.Generic.Dictionary<string, string[]> Buildings_rooms = new Dictionary<string, string[]>();
 
+            OpenQA.Selenium.Chrome.ChromeDriver created = null;
             if (ChromeDriver == null)
             {
-                ChromeDriver = ExtensionMethod.NewChromeDriver();
+                ChromeDriver = created = ExtensionMethod.NewChromeDriver();
             }
-            // Half the working-area width and full height; on a 1920x1040 area this is 960x1040.
-            ChromeDriver.Manage().Window.Size = new System.Drawing.Size(
-                Convert.ToInt32(System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width * 0.5),
-                Convert.ToInt32(System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height));
-            ChromeDriver.Manage().Timeouts().SetPageLoadTimeout(TimeSpan.FromSeconds(20));
-            ChromeDriver.Navigate().GoToUrl(url);
-            // Options with an empty value are dropped, since they are not real buildings.
-            string[] Buildings = ChromeDriver.FindElementsByXPath("//*[@id='building_search']/select/option").Select(i => i.GetAttribute("value")).Where(p => p != "").ToArray();
-            foreach (string building in Buildings)
+            try
             {
-                // Options are looked up again by value instead of reused, because selecting can
-                // rebuild the list. Throws if the value is no longer present.
-                ChromeDriver.FindElementsByXPath("//*[@id='building_search']/select/option").Where(i => i.GetAttribute("value") == building).ToArray()[0].Click();
-                // Implicit wait makes later element lookups retry for up to 5 seconds while the
-                // room list fills.
-                ChromeDriver.Manage().Timeouts().ImplicitlyWait(TimeSpan.FromSeconds(5));
-                string[] rooms = new string[] { };
-                try
+                // Half the working-area width and full height; on a 1920x1040 area this is 960x1040.
+                ChromeDriver.Manage().Window.Size = new System.Drawing.Size(
+                    Convert.ToInt32(System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width * 0.5),
+                    Convert.ToInt32(System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height));
+                ChromeDriver.Manage().Timeouts().SetPageLoadTimeout(TimeSpan.FromSeconds(20));
+                ChromeDriver.Navigate().GoToUrl(url);
+                // Options with an empty value are dropped, since they are not real buildings.
+                string[] Buildings = ChromeDriver.FindElementsByXPath("//*[@id='building_search']/select/option").Select(i => i.GetAttribute("value")).Where(p => p != "").ToArray();
+                foreach (string building in Buildings)
                 {
-                    rooms = ChromeDriver.FindElementsByXPath("//*[@id='room_search']/select/option").Select(i => i.GetAttribute("value")).Where(p => p != "").ToArray();
-                }
-                catch (Exception) {
-                    // One retry of the room read if the first attempt throws; a second failure
-                    // escapes the method.
-                    rooms = ChromeDriver.FindElementsByXPath("//*[@id='room_search']/select/option").Select(i => i.GetAttribute("value")).Where(p => p != "").ToArray();
-                }
-                // Add throws on a duplicate building value.
-                Buildings_rooms.Add(building, rooms);
-            }
-            foreach (var building in Buildings_rooms)
-            {
-                foreach (var room in building.Value)
-                {
-                    ChromeDriver.Manage().Timeouts().SetPageLoadTimeout(TimeSpan.FromSeconds(20));
-                    // Reloading for each room starts every search from the same blank form.
-                    ChromeDriver.Navigate().GoToUrl(url);
+                    // Options are looked up again by value instead of reused, because selecting can
+                    // rebuild the list. Throws if the value is no longer present.
+                    ChromeDriver.FindElementsByXPath("//*[@id='building_search']/select/option").Where(i => i.GetAttribute("value") == building).ToArray()[0].Click();
+                    // Implicit wait makes later element lookups retry for up to 5 seconds while the
+                    // room list fills.
                     ChromeDriver.Manage().Timeouts().ImplicitlyWait(TimeSpan.FromSeconds(5));
-                    ChromeDriver.FindElementsByXPath("//*[@id='building_search']/select/option").Where(i => i.GetAttribute("value") == building.Key).ToArray()[0].Click();
-                    ChromeDriver.Manage().Timeouts().ImplicitlyWait(TimeSpan.FromSeconds(5));
-                    ChromeDriver.FindElementsByXPath("//*[@id='room_search']/select/option").Where(i => i.GetAttribute("value") == room).ToArray()[0].Click();
-                    ChromeDriver.Manage().Timeouts().ImplicitlyWait(TimeSpan.FromSeconds(5));
-                    ChromeDriver.FindElementByXPath("//*[@id='startSearch']").Click();
-                    bool isWorking = false;
+                    string[] rooms = new string[] { };
                     try
                     {
-                        // Short wait so a missing results paragraph fails fast instead of stalling
-                        // 5 seconds per room.
-                        ChromeDriver.Manage().Timeouts().ImplicitlyWait(TimeSpan.FromMilliseconds(100));
-                        OpenQA.Selenium.IWebElement paragraph = ChromeDriver.FindElementByXPath("//*[@id='dataIsHere']/p");
-                        if (paragraph.Text != "")
-                        {
-                            isWorking = true;
-                        }
+                        rooms = ChromeDriver.FindElementsByXPath("//*[@id='room_search']/select/option").Select(i => i.GetAttribute("value")).Where(p => p != "").ToArray();
                     }
-                    catch (Exception) { }
-                    results.Add(new ScheduleTesterTestCase(building.Key, room, isWorking));
+                    catch (Exception) {
+                        // One retry of the room read if the first attempt throws; a second failure
+                        // escapes the method.
+                        rooms = ChromeDriver.FindElementsByXPath("//*[@id='room_search']/select/option").Select(i => i.GetAttribute("value")).Where(p => p != "").ToArray();
+                    }
+                    // Add throws on a duplicate building value.
+                    Buildings_rooms.Add(building, rooms);
                 }
+                foreach (var building in Buildings_rooms)
+                {
+                    foreach (var room in building.Value)
+                    {
+                        ChromeDriver.Manage().Timeouts().SetPageLoadTimeout(TimeSpan.FromSeconds(20));
+                        // Reloading for each room starts every search from the same blank form.
+                        ChromeDriver.Navigate().GoToUrl(url);
+                        ChromeDriver.Manage().Timeouts().ImplicitlyWait(TimeSpan.FromSeconds(5));
+                        ChromeDriver.FindElementsByXPath("//*[@id='building_search']/select/option").Where(i => i.GetAttribute("value") == building.Key).ToArray()[0].Click();
+                        ChromeDriver.Manage().Timeouts().ImplicitlyWait(TimeSpan.FromSeconds(5));
+                        ChromeDriver.FindElementsByXPath("//*[@id='room_search']/select/option").Where(i => i.GetAttribute("value") == room).ToArray()[0].Click();
+                        ChromeDriver.Manage().Timeouts().ImplicitlyWait(TimeSpan.FromSeconds(5));
+                        ChromeDriver.FindElementByXPath("//*[@id='startSearch']").Click();
+                        bool isWorking = false;
+                        try
+                        {
+                            // Short wait so a missing results paragraph fails fast instead of stalling
+                            // 5 seconds per room.
+                            ChromeDriver.Manage().Timeouts().ImplicitlyWait(TimeSpan.FromMilliseconds(100));
+                            OpenQA.Selenium.IWebElement paragraph = ChromeDriver.FindElementByXPath("//*[@id='dataIsHere']/p");
+                            if (paragraph.Text != "")
+                            {
+                                isWorking = true;
+                            }
+                        }
+                        catch (Exception) { }
+                        results.Add(new ScheduleTesterTestCase(building.Key, room, isWorking));
+                    }
+                }
+                return results;
             }
-            return results;
+            finally
+            {
+                // Only a driver created here is quit; the caller's driver stays open.
+                created?.Quit();
+            }
         }
 
         /// <summary>
