@@ -43,11 +43,11 @@ namespace CampusMapWebAppTest
         /// </summary>
         private void AddCaseBTN_Click(object sender, EventArgs e)
         {
-            // Each click adds two cases for the same device: the first (i = 0) passes true, the
-            // second (i = 1) passes false. A non-numeric width or height makes Convert.ToInt32
-            // throw before either case is added.
+            // Each click adds two cases for the same device: portrait first (i = 0), then
+            // landscape. A non-numeric width or height makes Convert.ToInt32 throw before either
+            // case is added.
             for (int i = 0; i < 2; i++)
-                TestCaseLB_MC.Items.Add(new MobileCompatibleTestCase(new DeviceSpec(DeviceNameTB.Text, Convert.ToInt32(WidthTB.Text), Convert.ToInt32(HeightTB.Text)), Convert.ToBoolean(i) is false));
+                TestCaseLB_MC.Items.Add(new MobileCompatibleTestCase(new DeviceSpec(DeviceNameTB.Text, Convert.ToInt32(WidthTB.Text), Convert.ToInt32(HeightTB.Text)), i == 0));
         }
 
         /// <summary>

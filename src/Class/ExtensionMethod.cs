@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 
 namespace CampusMapWebAppTest.Class
 {
@@ -19,7 +18,7 @@ namespace CampusMapWebAppTest.Class
             var result = new OpenQA.Selenium.Chrome.ChromeDriver(opt);
             // Assumes at least one chromedriver process is running; with none, indexing the empty
             // array throws. With several, only the first one found is hidden.
-            ShowWindow(System.Diagnostics.Process.GetProcessesByName("chromedriver").ToArray()[0].MainWindowHandle, 0);
+            ShowWindow(System.Diagnostics.Process.GetProcessesByName("chromedriver")[0].MainWindowHandle, 0);
             // Width 0 asks for the narrowest window the browser allows, so later size changes
             // start from a minimal width.
             result.Manage().Window.Size = new System.Drawing.Size(0, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height);

@@ -28,7 +28,7 @@ namespace CampusMapWebAppTest.Class
                 // Half the working-area width and full height; on a 1920x1040 area this is 960x1040.
                 ChromeDriver.Manage().Window.Size = new System.Drawing.Size(
                     Convert.ToInt32(System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width * 0.5),
-                    Convert.ToInt32(System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height));
+                    System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height);
                 ChromeDriver.Manage().Timeouts().SetPageLoadTimeout(TimeSpan.FromSeconds(20));
                 ChromeDriver.Navigate().GoToUrl(url);
                 // Options with an empty value are dropped, since they are not real buildings.
