@@ -3,6 +3,7 @@ using OpenQA.Selenium.Chrome;
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -58,6 +59,26 @@ namespace CampusMapWebAppTest.Tests
             Find<Button>(form, "AddCaseBTN").PerformClick();
         }
 
+        /// <summary>
+        /// Clicks a button whose handler shows a file dialog, and answers the dialog with a path
+        /// once it is open.
+        /// </summary>
+        private static void ClickAndChooseFile(MainCtrl form, string button, string dialogButton, string path)
+        {
+            EventHandler answer = null;
+            answer = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
+                if (dialog == null)
+                    return;
+                Application.Idle -= answer;
+                dialog.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                dialog.Controls.OfType<Button>().Single(b => b.Text == dialogButton).PerformClick();
+            };
+            Application.Idle += answer;
+            Find<Button>(form, button).PerformClick();
+        }
+
         private static string[] Items(MainCtrl form, string list) => Find<ListBox>(form, list).Items.Cast<object>().Select(i => i.ToString()).ToArray();
 
         [Fact]
@@ -101,6 +122,29 @@ namespace CampusMapWebAppTest.Tests
                     Assert.Empty(Items(form, "TestCaseLB_MC"));
                 }
             });
+        }
+
+        [Fact]
+        public void LoadCasesReplacesTheListWithTheSavedCases()
+        {
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".mctc");
+            try
+            {
+                WithForm(form =>
+                {
+                    AddCase(form, "Tablet", "800", "600");
+                    ClickAndChooseFile(form, "SaveCasesBTN", "Save", path);
+                    AddCase(form, "Laptop", "1200", "900");
+
+                    ClickAndChooseFile(form, "LoadCasesBTN", "Open", path);
+                    Assert.Equal(new[] { "Tablet in portrait with size 800x600", "Tablet in landscape with size 600x800" }, Items(form, "TestCaseLB_MC"));
+                    Assert.All(Find<ListBox>(form, "TestCaseLB_MC").Items.Cast<MobileCompatibleTestCase>(), c => Assert.Equal(("Tablet", 800, 600), (c.DeviceSpec.Name, c.DeviceSpec.Width, c.DeviceSpec.Height)));
+                });
+            }
+            finally
+            {
+                File.Delete(path);
+            }
         }
 
         [Fact]
